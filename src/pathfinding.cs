@@ -1,0 +1,27 @@
+using UnityEngine;
+
+	[System.Serializable]
+	public class pathfinding : MonoBehaviour
+	{
+
+public Transform target;
+public int moveSpeed = 2;
+ 
+public Transform myTransform;
+
+    public virtual void  Awake (){
+        myTransform = transform;
+    }
+     
+    public virtual void  Start (){
+        target = GameObject.FindWithTag("Player").transform;
+    }
+     
+    public virtual void  Update (){
+         
+        var distance = Vector3.Distance(myTransform.position, target.position);
+         
+        var step = moveSpeed * Time.deltaTime;
+         myTransform.position=Vector3.MoveTowards(myTransform.position, target.position, step);
+    }
+}
