@@ -84,7 +84,7 @@ using UnityEngine.UI;
 	public virtual void  OnTriggerEnter2D ( Collider2D hit  ){
 		if(hit.gameObject.tag == "coin")
 		{
-			AddMoney(coinCount++);
+			AddMoney(++coinCount);
 		
 		}
 	  if(hit.gameObject.tag == "enemy")
