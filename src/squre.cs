@@ -32,7 +32,7 @@ using UnityEngine.UI;
 		currKey = "start";
 		count = 0;
 		
-		cells = (GameObject[,])System.Array.CreateInstance(typeof(GameObject), new int[]{columns, rows});
+		cells = new GameObject[columns, rows];
 	}
 	
 	public virtual void  Update (){

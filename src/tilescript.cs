@@ -10,16 +10,14 @@ using UnityEngine;
 
 	
 		public virtual void  Start (){
-			cells = (GameObject[,])System.Array.CreateInstance(typeof(GameObject), new int[]{(int)columns, (int)rows});
-			float c = 0;
-			float r = 0;
+			cells = new GameObject[(int)columns, (int)rows];
 			
-			for (c = 0; c < columns; c++) {
-				for (r = 0; r < rows; r++) {
-					cells[(int)c, (int)r] = GameObject.Instantiate(prefab,new Vector3((c + 0.5f), -1 * r -0.5f, 0),Quaternion.identity);
-					cells[(int)c, (int)r].layer = 3;
-					addCollider(cells[(int)c, (int)r]);
-					cells[(int)c, (int)r].tag = "tile";
+			for (int c = 0; c < columns; c++) {
+				for (int r = 0; r < rows; r++) {
+					cells[c, r] = GameObject.Instantiate(prefab,new Vector3((c + 0.5f), -1 * r -0.5f, 0),Quaternion.identity);
+					cells[c, r].layer = 3;
+					addCollider(cells[c, r]);
+					cells[c, r].tag = "tile";
 				}
 			}
 		}
