@@ -19,8 +19,6 @@ public Transform myTransform;
      
     public virtual void  Update (){
          
-        var distance = Vector3.Distance(myTransform.position, target.position);
-         
         var step = moveSpeed * Time.deltaTime;
          myTransform.position=Vector3.MoveTowards(myTransform.position, target.position, step);
     }

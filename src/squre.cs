@@ -92,8 +92,6 @@ using UnityEngine.UI;
 		print("hit enemy");
 	  		Vector3 p = transform.position;
 	  		p.x = startX;
-	  		transform.position = p;
-	  		p = transform.position;
 	  		p.y = startY;
 	  		transform.position = p;
 	  		
